@@ -25,6 +25,7 @@ public class continub : MonoBehaviour
 
     public void justAds()
     {
+        AdsManager.Instance.ShowIntertitial();
     }
 
     public void continuRate()

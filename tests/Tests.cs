@@ -86,6 +86,14 @@ public class Tests
     }
 
     [Fact]
+    public void JustAdsShowsAnAdAndStays()
+    {
+        new continub().justAds();
+        Assert.Equal("Menu", Scene);
+        Assert.Equal(1, Ads);
+    }
+
+    [Fact]
     public void PauseStopsTimeWithAnAdAndResumeRestoresIt()
     {
         var pause = new Pause { PauseMenuUi = new GameObject() };
