@@ -20,9 +20,16 @@ public static class Player
     }
 
     // Start is private in the scripts; the engine calls it all the same.
-    public static void RunStart(MonoBehaviour script)
+    static void RunStart(MonoBehaviour script)
     {
         script.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, null);
+    }
+
+    // What opening the level-select scene does to its LevelSelector: ten fresh buttons, then Start.
+    public static void OpenLevelSelect(LevelSelector selector)
+    {
+        selector.levelButtons = Enumerable.Range(0, 10).Select(i => new Button()).ToArray();
+        RunStart(selector);
     }
 
     public static void Main(string[] presses)
@@ -34,8 +41,7 @@ public static class Player
         {
             if (scene.name != "CharacterSelection")
                 return;
-            selector.levelButtons = Enumerable.Range(0, 10).Select(i => new Button()).ToArray();
-            RunStart(selector);
+            OpenLevelSelect(selector);
             Console.WriteLine("level select: open levels " + string.Join(" ",
                 Enumerable.Range(1, 10).Where(level => selector.levelButtons[level - 1].interactable)));
         };

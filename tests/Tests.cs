@@ -1,7 +1,6 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 // The stand-ins hold static state: one class, so that the tests run one at a time.
@@ -18,8 +17,8 @@ public class Tests
 
     static bool[] OpenLevels()
     {
-        var selector = new LevelSelector { levelButtons = Enumerable.Range(0, 10).Select(i => new Button()).ToArray() };
-        Player.RunStart(selector);
+        var selector = new LevelSelector();
+        Player.OpenLevelSelect(selector);
         return selector.levelButtons.Select(button => button.interactable).ToArray();
     }
 
