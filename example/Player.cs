@@ -1,5 +1,5 @@
 // The engine player's part: opens the build's scenes, makes the scripts that they hold with their
-// inspector fields, runs Start and hands each command-line press to its handler (see README.md).
+// inspector fields, runs Start and hands each command-line press to its handler.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -19,7 +19,6 @@ public static class Player
         SceneManager.LoadScene(0);
     }
 
-    // Start is private in the scripts; the engine calls it all the same.
     static void RunStart(MonoBehaviour script)
     {
         script.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, null);
@@ -34,7 +33,7 @@ public static class Player
 
     public static void Main(string[] presses)
     {
-        var pause = new Pause { PauseMenuUi = new GameObject(), PlayMenuUi = new GameObject() };
+        var pause = new Pause { PauseMenuUi = new GameObject() };
         var selector = new LevelSelector();
         MonoBehaviour[] scripts = { pause, new continub(), selector };
         SceneManager.sceneLoaded = scene =>

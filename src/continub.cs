@@ -41,63 +41,63 @@ public class continub : MonoBehaviour
     public void lev2()
     {
         SceneManager.LoadScene("Game 1");
-        PlayerPrefs.SetInt("levelReached", 2);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 2) PlayerPrefs.SetInt("levelReached", 2);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev3()
     {
         SceneManager.LoadScene("Game 2");
-        PlayerPrefs.SetInt("levelReached", 3);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 3) PlayerPrefs.SetInt("levelReached", 3);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev4()
     {
         SceneManager.LoadScene("Game 3");
-        PlayerPrefs.SetInt("levelReached", 4);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 4) PlayerPrefs.SetInt("levelReached", 4);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev5()
     {
         SceneManager.LoadScene("Game 4");
-        PlayerPrefs.SetInt("levelReached", 5);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 5) PlayerPrefs.SetInt("levelReached", 5);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev6()
     {
         SceneManager.LoadScene("Game 5");
-        PlayerPrefs.SetInt("levelReached", 6);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 6) PlayerPrefs.SetInt("levelReached", 6);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev7()
     {
         SceneManager.LoadScene("Game 6");
-        PlayerPrefs.SetInt("levelReached", 7);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 7) PlayerPrefs.SetInt("levelReached", 7);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev8()
     {
         SceneManager.LoadScene("Game 7");
-        PlayerPrefs.SetInt("levelReached", 8);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 8) PlayerPrefs.SetInt("levelReached", 8);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev9()
     {
         SceneManager.LoadScene("Game 8");
-        PlayerPrefs.SetInt("levelReached", 9);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 9) PlayerPrefs.SetInt("levelReached", 9);
         AdsManager.Instance.ShowIntertitial();
     }
 
     public void lev10()
     {
         SceneManager.LoadScene("Game 9");
-        PlayerPrefs.SetInt("levelReached", 10);
+        if (PlayerPrefs.GetInt("levelReached", 1) < 10) PlayerPrefs.SetInt("levelReached", 10);
         AdsManager.Instance.ShowIntertitial();
     }
 }

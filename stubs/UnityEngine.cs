@@ -75,13 +75,13 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => active;
 
-        public static void LoadScene(string sceneName) => LoadScene(scenesInBuild.IndexOf(sceneName), sceneName);
+        public static void LoadScene(string sceneName) => LoadScene(scenesInBuild.IndexOf(sceneName));
 
-        public static void LoadScene(int sceneBuildIndex, string asked = null)
+        public static void LoadScene(int sceneBuildIndex)
         {
             if (sceneBuildIndex < 0 || sceneBuildIndex >= scenesInBuild.Count)
             {
-                Debug.Log("scene " + (asked ?? sceneBuildIndex.ToString()) + " is not in the build; nothing loads");
+                Debug.Log("scene " + sceneBuildIndex + " is not in the build; nothing loads");
                 return;
             }
             active = new Scene { buildIndex = sceneBuildIndex, name = scenesInBuild[sceneBuildIndex] };

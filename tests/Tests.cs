@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The stand-ins hold static state: one class, so that the tests run one at a time.
 public class Tests
 {
     public Tests()
@@ -53,6 +52,8 @@ public class Tests
             Assert.Equal(level - 1, Ads);
             Assert.Equal(level, OpenLevels().Count(open => open));
         }
+        script.lev2();
+        Assert.Equal(10, OpenLevels().Count(open => open));
     }
 
     [Fact]
